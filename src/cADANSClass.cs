@@ -15,17 +15,17 @@ namespace clDeclare
     public class CCoefficients
 	{
 		/// <summary>
-		/// -1.0000000409184788e+35 is flUNDEF (-1e+35f) widened from float to double, so a
-		/// coefficient still equal to (double)cDeclConst.flUNDEF has not been set. Comparing
-		/// against the literal -1e+35 as a double would not match.
+		/// Every term starts as flUNDEF widened from float to double, so a coefficient still
+		/// equal to cDeclConst.flUNDEF has not been set. Comparing against the literal -1e+35 as
+		/// a double would not match.
 		/// </summary>
-		public double zero = -1.0000000409184788e+35;
-		public double first = -1.0000000409184788e+35;
-		public double second = -1.0000000409184788e+35;
-		public double third = -1.0000000409184788e+35;
-		public double fourth = -1.0000000409184788e+35;
-		public double fifth = -1.0000000409184788e+35;
-		public double sixth = -1.0000000409184788e+35;
+		public double zero = cDeclConst.flUNDEF;
+		public double first = cDeclConst.flUNDEF;
+		public double second = cDeclConst.flUNDEF;
+		public double third = cDeclConst.flUNDEF;
+		public double fourth = cDeclConst.flUNDEF;
+		public double fifth = cDeclConst.flUNDEF;
+		public double sixth = cDeclConst.flUNDEF;
 	}
 
     public class cDeclConst
