@@ -245,8 +245,7 @@ namespace clDeclare
             // Only public instance fields are copied, so a field added as a property or made
             // private is skipped by this copy constructor. All fields are doubles or a long, so
             // the result shares no reference with the origin.
-            var fields = typeof(cFluidPP).GetFields();
-            foreach (var f in fields)
+            foreach (var f in typeof(cFluidPP).GetFields())
             {
                 f.SetValue(this, f.GetValue(origin));
             }
